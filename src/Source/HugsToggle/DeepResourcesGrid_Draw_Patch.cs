@@ -1,0 +1,17 @@
+using Harmony;
+using Verse;
+using UnityEngine;
+
+
+namespace DeepResourceTextMod
+{
+    [HarmonyPatch(typeof(DeepResourceGrid), "MarkForDraw")]
+    public static class DeepResourcesGrid_Draw_Patch
+    {
+        [HarmonyPrefix]
+        public static void AddSomething()
+        {
+            GameObject.Find("FentanoBoolHolder").GetComponent<HoldBoolScript>().WantDraw = true;
+        }
+    }
+}
