@@ -3,7 +3,7 @@ using Verse;
 using System;
 using RimWorld;
 
-using Harmony;
+using HarmonyLib;
 
 using HugsLib;
 using HugsLib.Settings;
