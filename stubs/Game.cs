@@ -80,8 +80,11 @@ namespace RimWorld
 
 namespace HugsLib
 {
+    using HarmonyLib;
+
     public abstract class ModBase
     {
+        protected ModBase() { new Harmony(ModIdentifier).PatchAll(GetType().Assembly); }
         public abstract string ModIdentifier { get; }
         public virtual void WorldLoaded() { }
         public virtual void OnGUI() { }
