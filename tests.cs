@@ -4,6 +4,7 @@
 using System;
 using System.IO;
 using DeepResourceTextMod;
+using RimWorld;
 using UnityEngine;
 using Verse;
 using Xunit;
@@ -34,5 +35,22 @@ public class Tests
         Find.VisibleMap.deepResourceGrid.MarkForDraw();
         mod.OnGUI();
         Assert.Equal(label + label, output.ToString());
+    }
+
+    [Fact]
+    public void OreIdentifierPowerIsOnFollowsCompUntilDestroyed()
+    {
+        CompPowerTrader power = new CompPowerTrader { PowerOn = true };
+        OreIdentifier building = new OreIdentifier { comp = power };
+        building.SpawnSetup(new Map(), false);
+        building.Tick();
+        Assert.True(building.PowerIsOn);
+        power.PowerOn = false;
+        building.Tick();
+        Assert.False(building.PowerIsOn);
+        power.PowerOn = true;
+        building.Tick();
+        building.Destroy();
+        Assert.False(building.PowerIsOn);
     }
 }

@@ -23,10 +23,7 @@ namespace DeepResourceTextMod
 
         public override void Tick()
         {
-            if (powerComp.PowerOn)
-            {
-                
-            }
+            PowerIsOn = powerComp.PowerOn;
             base.Tick();
         }
 
