@@ -1,6 +1,5 @@
 // The start: plays the game's part for SeeDeepOre on the stand-ins, and prints nothing of its own.
-// It sets Find.VisibleMap to a new map holding the ores given, puts the mouse at the point given, creates SeeDeepOre,
-// calls WorldLoaded(), MarkForDraw() once (a frame that draws the overlay), then OnGUI() three times.
+// It puts the ores on a new map and the mouse at the point given, draws the overlay once, then calls OnGUI() three times.
 // dotnet run example.cs -- <mouse x> <mouse y> <ore defName> <cell x> <cell z> ...
 #:project src/Source/DeepResourceTextMod.csproj
 #:property PublishAot=false

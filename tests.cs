@@ -31,7 +31,7 @@ public class Tests
         mod.OnGUI();
         mod.OnGUI();
         Assert.Equal(label + label, output.ToString());
-        UI.MousePositionOnUIInverted = new Vector2(20, 70);
+        UI.MousePositionOnUIInverted = new Vector2(12600, 120);
         Find.VisibleMap.deepResourceGrid.MarkForDraw();
         mod.OnGUI();
         Assert.Equal(label + label, output.ToString());

@@ -35,19 +35,22 @@ namespace Verse
 {
     using UnityEngine;
 
-    public record struct IntVec3(int x, int z);
+    public record struct IntVec3(int x, int z)
+    {
+        public bool InBounds(Map map) { return x >= 0 && z >= 0 && x < map.Size.x && z < map.Size.z; }
+    }
 
     public class ThingDef { public string defName; }
 
     public class DeepResourceGrid
     {
-        private Dictionary<IntVec3, ThingDef> defs = new Dictionary<IntVec3, ThingDef>();
-        public ThingDef ThingDefAt(IntVec3 cell) { return defs.GetValueOrDefault(cell); }
-        public void SetAt(IntVec3 cell, ThingDef def) { defs[cell] = def; }
+        private ThingDef[] defs = new ThingDef[250 * 250];
+        public ThingDef ThingDefAt(IntVec3 cell) { return defs[cell.z * 250 + cell.x]; }
+        public void SetAt(IntVec3 cell, ThingDef def) { defs[cell.z * 250 + cell.x] = def; }
         public void MarkForDraw() { }
     }
 
-    public class Map { public DeepResourceGrid deepResourceGrid = new DeepResourceGrid(); }
+    public class Map { public IntVec3 Size = new IntVec3(250, 250); public DeepResourceGrid deepResourceGrid = new DeepResourceGrid(); }
 
     public static class Find { public static Map VisibleMap; }
 

@@ -61,7 +61,7 @@ namespace DeepResourceTextMod
             if (isWorldLoaded && holdBool.WantDraw)
             {
                 IntVec3 mousePosition = UI.MouseCell();
-                ThingDef thingDef = Find.VisibleMap.deepResourceGrid.ThingDefAt(mousePosition);
+                ThingDef thingDef = mousePosition.InBounds(Find.VisibleMap) ? Find.VisibleMap.deepResourceGrid.ThingDefAt(mousePosition) : null;
 
                 if (thingDef != null)
                 {
