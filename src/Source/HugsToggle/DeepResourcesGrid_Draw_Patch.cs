@@ -9,7 +9,7 @@ namespace DeepResourceTextMod
     public static class DeepResourcesGrid_Draw_Patch
     {
         [HarmonyPrefix]
-        public static void AddSomething()
+        public static void FlagWantDraw()
         {
             GameObject.Find("FentanoBoolHolder").GetComponent<HoldBoolScript>().WantDraw = true;
         }
